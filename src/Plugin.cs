@@ -14,9 +14,9 @@ namespace EnergyExchangerTweaks
         {
             // BepInEx clamps values to 1-20; default is 2.
             ChargeMultiplier = Config.Bind("General", "ChargeMultiplier", 2f,
-                new ConfigDescription("充电倍率（1-20，1=原版）", new BepInEx.Configuration.AcceptableValueRange<float>(1f, 20f)));
+                new ConfigDescription("充电倍率（1-20，1=原版）", new AcceptableValueRange<float>(1f, 20f)));
             DischargeMultiplier = Config.Bind("General", "DischargeMultiplier", 2f,
-                new ConfigDescription("放电倍率（1-20，1=原版）", new BepInEx.Configuration.AcceptableValueRange<float>(1f, 20f)));
+                new ConfigDescription("放电倍率（1-20，1=原版）", new AcceptableValueRange<float>(1f, 20f)));
 
             var harmony = new Harmony("com.briratec.energyexchangertweaks");
             harmony.PatchAll(typeof(Plugin).Assembly);
